@@ -14,18 +14,18 @@ public partial class AppManager : MonoBehaviour
         // because it produces two writes: a winner and a loser, either as two placings or as two
         // fixture slots.
         Fitacola.FitaColaContador = 0;
-        if (_Calendario[_EliminatoriaIds.Final].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.MeiaFinal2].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.MeiaFinal2].Estado == "Ja Aconteceu"  ){
+        if (_Calendario[_EliminatoriaIds.Final].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.MeiaFinal1].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.MeiaFinal2].Estado == "Ja Aconteceu"  ){
             Fitacola.FitaColaContador = Fitacola.FitaColaContador + 2;
         }
         // This is counted with the same conditions as the placing block further down, so the
         // counter matches the two Create_Final_Classification calls that block makes.
-        if(_Calendario[_EliminatoriaIds.Jogo4vs3].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.MeiaFinal2].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.MeiaFinal2].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.Final].Estado == "Por Acontecer" && Fitacola.VemDeTerminarJogo4vs3){
+        if(_Calendario[_EliminatoriaIds.Jogo4vs3].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.MeiaFinal1].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.MeiaFinal2].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.Final].Estado == "Por Acontecer" && Fitacola.VemDeTerminarJogo4vs3){
             Fitacola.FitaColaContador = Fitacola.FitaColaContador + 2;
         }
-        if(_Calendario[_EliminatoriaIds.Jogo6vs5].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.MeiaFinal2].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.MeiaFinal2].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.Final].Estado == "Por Acontecer" && Fitacola.VemDeTerminarJogo6vs5){
+        if(_Calendario[_EliminatoriaIds.Jogo6vs5].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.MeiaFinal1].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.MeiaFinal2].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.Final].Estado == "Por Acontecer" && Fitacola.VemDeTerminarJogo6vs5){
             Fitacola.FitaColaContador = Fitacola.FitaColaContador + 2;
         }
-        if(_Calendario[_EliminatoriaIds.Jogo8vs7].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.MeiaFinal2].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.MeiaFinal2].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.Final].Estado == "Por Acontecer" && Fitacola.VemDeTerminarJogo8vs7){
+        if(_Calendario[_EliminatoriaIds.Jogo8vs7].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.MeiaFinal1].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.MeiaFinal2].Estado == "Ja Aconteceu" && _Calendario[_EliminatoriaIds.Final].Estado == "Por Acontecer" && Fitacola.VemDeTerminarJogo8vs7){
             Fitacola.FitaColaContador = Fitacola.FitaColaContador + 2;
         }
         // Pairs from 10vs9 upward are optional, so the non-zero id check comes first in the chain.

@@ -249,6 +249,7 @@ public partial class AppManager : MonoBehaviour
         TemJogadores = false;
         TemPublicidade = false;
         TemRelatorio = false;
+        CountadorAuxPub = 1;
 
         TemClassificacaoGeral = false;
 

@@ -675,10 +675,8 @@ public class ButtonsManager : MonoBehaviour
 			TheAppManager.RelatorioDeJogoJogador.InfoDoJogador.transform.Find("Golos").gameObject.SetActive(true);
 			TheAppManager.RelatorioDeJogoJogador.Golos.transform.Find("Menos").GetComponent<BoxCollider2D>().enabled = true;
 			TheAppManager.RelatorioDeJogoJogador.Golos.transform.Find("Menos/anim/Icon").GetComponent<Image>().color = TheAppManager.Cores.LetrasSelecionadas;
-			// GolosIniciais must be read from the panel before the next line overwrites that text
-			// with this row's count. Swapping the two lines makes the baseline equal the new
-			// value, so the goal difference always starts wrong.
-			TheAppManager.RelatorioDeJogoJogador.GolosIniciais = int.Parse(TheAppManager.RelatorioDeJogoJogador.InfoDoJogador.transform.Find("Golos/Text").GetComponent<Text>().text);
+			// GolosIniciais is this row's goal count, the baseline the goal difference starts from.
+			TheAppManager.RelatorioDeJogoJogador.GolosIniciais = int.Parse(transform.Find("Golos/Text").GetComponent<Text>().text);
 			TheAppManager.RelatorioDeJogoJogador.InfoDoJogador.transform.Find("Golos/Text").GetComponent<Text>().text = transform.Find("Golos/Text").GetComponent<Text>().text;
 
 			TheAppManager.RelatorioDeJogoJogador.InfoDoJogador.transform.Find("Disciplina").GetComponent<RectTransform>().anchoredPosition = new Vector2(50.1f,TheAppManager.RelatorioDeJogoJogador.InfoDoJogador.transform.Find("Disciplina").GetComponent<RectTransform>().anchoredPosition.y);

@@ -77,7 +77,7 @@ public class CommunicationManager : MonoBehaviour {
 	//Serve para gerar uma Classificação Final
 	public Create_Final_Classification_Form Create_Final_Classification;
 
-	private string Main_url = "http://cup-server.example/api/communication/";
+	public string Main_url = "http://cup-server.example/api/communication/";
 
 
 	public void IEnumerator_CALL( string[] Form_Fields, string method, string CallBack) {

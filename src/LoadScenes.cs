@@ -534,7 +534,7 @@ public class LoadScenes : MonoBehaviour
 
             Debug.Log("Registo nº " + Cenas);
         }
-        else if (CallBack == "Error_Create_Horario_DEFAULT_Callbackk")
+        else if (CallBack == "Error_Create_Horario_DEFAULT_Callback")
         {
             Debug.Log("Create_Horario_DEFAULT_Callback error");
         }
