@@ -20,7 +20,7 @@ public sealed class AppSession : IDisposable
     readonly StringWriter output = new StringWriter();
     readonly TextWriter console = Console.Out;
 
-    public AppSession(bool serverUp = true, bool generator = false, string dataPath = null)
+    public AppSession(bool serverUp = true, bool generator = false, string dataPath = null, bool load = true)
     {
         CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
@@ -36,7 +36,7 @@ public sealed class AppSession : IDisposable
         if (generator) { Generator = GeneratorScene.Build(Url); roots = Generator.Roots; }
         else { Scene = AppScene.Build(Url); roots = Scene.Roots; }
         shell = new Shell(output, roots);
-        EngineLoop.RunUntilIdle();
+        if (load) EngineLoop.RunUntilIdle();
     }
 
     public AppManager App => Scene.AppManager;
