@@ -210,11 +210,14 @@ public partial class AppManager : MonoBehaviour
         Fitacola.VemDeBack = false;
 
         bool ac = false;
+        FolhaDeJogo.NumJogo = Math.Min(FolhaDeJogo.NumJogo, Temp_Calendario.Length - 1);
 
         if (Competicoes.EscalaoEscolhido == "sub-8")
         {
-            // When NumJogo is the last index of the chosen calendar, both team ids are set to 45
-            // and SetRelatorio receives true. Otherwise the ids come from that match.
+            // NumJogo may come from a report opened in another age group, so it is first held
+            // within the chosen calendar. When NumJogo is that calendar's last index, both team
+            // ids are set to 45 and SetRelatorio receives true. Otherwise the ids come from that
+            // match.
             if(FolhaDeJogo.NumJogo == CalendarioSub8.Length - 1)
             {
                 FolhaDeJogo.EquipaIdCasa = 45;
