@@ -263,8 +263,8 @@ public partial class AppManager : MonoBehaviour
         // TryCasa keeps 3, and this comparison still runs on those numbers.
         if(TryCasa > TryFora)
         {
-            _Eliminatoria.transform.Find("Casa").Find("Icon").GetComponent<Image>().color = Cores.Branco;
-            _Eliminatoria.transform.Find("Fora").Find("Icon").GetComponent<Image>().color = Cores.Ganhou;
+            _Eliminatoria.transform.Find("Casa").Find("Icon").GetComponent<Image>().color = Cores.Ganhou;
+            _Eliminatoria.transform.Find("Fora").Find("Icon").GetComponent<Image>().color = Cores.Branco;
 
             if(Final)
             {
@@ -283,8 +283,8 @@ public partial class AppManager : MonoBehaviour
         }
         else if(TryCasa < TryFora)
         {
-            _Eliminatoria.transform.Find("Casa").Find("Icon").GetComponent<Image>().color = Cores.Ganhou;
-            _Eliminatoria.transform.Find("Fora").Find("Icon").GetComponent<Image>().color = Cores.Branco;
+            _Eliminatoria.transform.Find("Casa").Find("Icon").GetComponent<Image>().color = Cores.Branco;
+            _Eliminatoria.transform.Find("Fora").Find("Icon").GetComponent<Image>().color = Cores.Ganhou;
 
             if(Final)
             {
