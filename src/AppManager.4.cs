@@ -562,7 +562,8 @@ public partial class AppManager : MonoBehaviour
                 else if (_ContadorParaGeradorDeJogos.NumeroDeGrupos == 4)
                 {
                     // With four groups, each finished group adds 2 for its two quarter-final
-                    // slots. One more is added for each of the 12, 16 and 20 team thresholds.
+                    // slots. One more is added for each of the 12 and 16 team thresholds, one per
+                    // Jogo16a9 slot written below; there is no write for a 5th place.
                     if(_ContadorParaGeradorDeJogos.NumeroDeJogosPorGrupo == _ContadorParaGeradorDeJogos.JogosFeitosGrupoA  && _ContadorParaGeradorDeJogos.JogosFeitosGrupoA != 0 && Fitacola.VemDeTerminarJogoGrupoA){
 
                         Fitacola.FitaColaContador = Fitacola.FitaColaContador + 2;
@@ -575,11 +576,6 @@ public partial class AppManager : MonoBehaviour
                             }
 
                             if(_ListaDeEquipas.Length >= 16)
-                            {
-                                Fitacola.FitaColaContador = Fitacola.FitaColaContador + 1;
-                            }
-
-                            if(_ListaDeEquipas.Length >= 20)
                             {
                                 Fitacola.FitaColaContador = Fitacola.FitaColaContador + 1;
                             }
@@ -598,11 +594,6 @@ public partial class AppManager : MonoBehaviour
                             {
                                 Fitacola.FitaColaContador = Fitacola.FitaColaContador + 1;
                             }
-
-                            if(_ListaDeEquipas.Length >= 20)
-                            {
-                                Fitacola.FitaColaContador = Fitacola.FitaColaContador + 1;
-                            }
                     }
 
 
@@ -618,11 +609,6 @@ public partial class AppManager : MonoBehaviour
                             {
                                 Fitacola.FitaColaContador = Fitacola.FitaColaContador + 1;
                             }
-
-                            if(_ListaDeEquipas.Length >= 20)
-                            {
-                                Fitacola.FitaColaContador = Fitacola.FitaColaContador + 1;
-                            }
                     }
       
                     else if(_ContadorParaGeradorDeJogos.NumeroDeJogosPorGrupo == _ContadorParaGeradorDeJogos.JogosFeitosGrupoD  && _ContadorParaGeradorDeJogos.JogosFeitosGrupoD != 0  && Fitacola.VemDeTerminarJogoGrupoD){
@@ -635,11 +621,6 @@ public partial class AppManager : MonoBehaviour
                             }
 
                             if(_ListaDeEquipas.Length >= 16)
-                            {
-                                Fitacola.FitaColaContador = Fitacola.FitaColaContador + 1;
-                            }
-
-                            if(_ListaDeEquipas.Length >= 20)
                             {
                                 Fitacola.FitaColaContador = Fitacola.FitaColaContador + 1;
                             }
