@@ -446,7 +446,7 @@ public class AppScene
         TextNode("Texto", texto.transform, "", 540, 1250, 800, 100);
         GameObject verificar = Button("Verificar", page.transform, "VerificaLogin", 540, 900, 400, 120);
         ImageNode("Fundo", AnimChild(verificar).transform);
-        Button("Fechar", page.transform, "FechaLogin", 540, 700, 400, 120);
+        PressColour(Button("Fechar", page.transform, "FechaLogin", 540, 700, 400, 120));
         page.SetActive(false);
         app.ObjectosGerais.PaginaLogin = page;
     }
@@ -456,6 +456,8 @@ public class AppScene
         GameObject header = Node("Cabecalho", canvas);
         app.ObjectosGerais.Titulo = TextNode("Titulo", header.transform, "Município", 540, 1830, 600, 100);
         app.ObjectosGerais.BarraDoEscalao = ImageNode("BarraDoEscalao", header.transform, 540, 1760, 1080, 20);
+        // Full width: it widens on screens wider than the layout's base aspect.
+        app.ObjectosGerais.BarraDoEscalao.AddComponent<AspectRatio>().resize = true;
         app.ObjectosGerais.BarraDoEscalao.SetActive(false);
         app.ObjectosGerais.Back = Button("Back", header.transform, "Back", 70, 1830, 120, 120);
         app.ObjectosGerais.Back.SetActive(false);
@@ -495,8 +497,8 @@ public class AppScene
         GameObject estado = Node("PopUpMudaEstadoDeJogo", canvas);
         GameObject popUp = Node("PopUp", estado.transform);
         TextNode("Texto", popUp.transform, "", 540, 1100, 900, 200);
-        Button("Sim", popUp.transform, "FazerOUpdadeEstado", 300, 850, 400, 120);
-        Button("Nao", popUp.transform, "CancelaUpdateEstado", 780, 850, 400, 120);
+        PressColour(Button("Sim", popUp.transform, "FazerOUpdadeEstado", 300, 850, 400, 120));
+        PressColour(Button("Nao", popUp.transform, "CancelaUpdateEstado", 780, 850, 400, 120));
         estado.SetActive(false);
         app.FolhaDeJogo.PopUpMudaEstadoDeJogo = estado;
 
@@ -520,8 +522,20 @@ public class AppScene
         GameObject gravar = Button("Gravar", geral.transform, "GuardarRelatorioDeJogoJogador", 300, 700, 400, 120);
         ImageNode("Fundo", AnimChild(gravar).transform);
         app.RelatorioDeJogoJogador.Gravar = gravar;
-        Button("Cancelar", geral.transform, "CancelarRelatorioDeJogador", 780, 700, 400, 120);
+        GameObject cancelar = Button("Cancelar", geral.transform, "CancelarRelatorioDeJogador", 780, 700, 400, 120);
+        cancelar.AddComponent<ButtonAuxComplex>().TextOrImages = new[] { new ButtonAuxComplex.ListTextOrImages { TheImage = Fundo(cancelar), PressedColor = app.Cores.FundoCizentoClaro } };
         geral.SetActive(false);
+    }
+
+    /// <summary>A button without an "anim" child: its background "Fundo" takes the pressed colour through a ButtonAux.</summary>
+    void PressColour(GameObject button)
+    {
+        button.AddComponent<ButtonAux>().TextOrImages = new[] { new ButtonAux.ListTextOrImages { TheImage = Fundo(button), PressedColor = app.Cores.FundoCizentoClaro } };
+    }
+
+    static Image Fundo(GameObject button)
+    {
+        return ImageNode("Fundo", button.transform).GetComponent<Image>();
     }
 
     /// <summary>A Mais/Menos pair, e.g. MaisGolosJogadorRelatorio and MenosGolosJogadorRelatorio.</summary>

@@ -23,68 +23,70 @@ public class ComponentTests
         Assert.Equal(new Vector4(0, 0, 12, 12), edge.CalculateRadius(new Rect(0, 0, 50, 50)));
     }
 
-    [Fact]
-    public void ButtonAuxColoursFollowPressExitAndDisable()
+    /// <summary>A finger on ClickManager at the button, a frame each: down, then slid to (dx, dy), then lifted.</summary>
+    static void Touch(GameObject button, TouchPhase phase, float dx = 0, float dy = 0)
     {
-        GameObject button = new GameObject("Botao");
-        BoxCollider2D collider = button.AddComponent<BoxCollider2D>();
-        Text label = new GameObject("Text").AddComponent<Text>();
-        label.color = new Color(1, 1, 1, 1);
-        ButtonsManager buttons = button.AddComponent<ButtonsManager>();
-        buttons.TheOnPressFunction = "OnPress";
-        buttons.TheOnExitFunction = "OnExit";
-        ButtonAux aux = button.AddComponent<ButtonAux>();
-        aux.TextOrImages = new[] { new ButtonAux.ListTextOrImages { TheText = label, PressedColor = new Color(1, 0, 0, 1) } };
+        Vector2 at = button.transform.position;
+        Input.SetTouch(phase, new Vector2(at.x + dx, at.y + dy));
         EngineLoop.RunFrame();
-
-        buttons.Invoke(buttons.TheOnPressFunction, 0);
         EngineLoop.RunUntilIdle();
-        Assert.Equal(new Color(1, 0, 0, 1), label.color);
+    }
 
-        buttons.Invoke(buttons.TheOnExitFunction, 0);
-        EngineLoop.RunUntilIdle();
-        Assert.Equal(new Color(1, 1, 1, 1), label.color);
+    static Color Background(GameObject button) => button.transform.Find("Fundo").GetComponent<Image>().color;
 
-        aux.DisableButton();
-        Assert.False(collider.enabled);
-        Assert.Equal(new Color(1, 1, 1, 0.2f), label.color);
+    [Fact]
+    public void FecharSimAndNaoTakeThePressedColourUntilTheFingerLeavesOrLifts()
+    {
+        using AppSession s = new AppSession();
+        AppManager app = s.App;
+        s.Run("tap OpenLogin", "type InputField apito2026", "tap VerificaLogin");
+        GameObject fechar = app.ObjectosGerais.PaginaLogin.transform.Find("Fechar").gameObject;
+        Touch(fechar, TouchPhase.Began);
+        Assert.Equal(app.Cores.FundoCizentoClaro, Background(fechar));
+        Touch(fechar, TouchPhase.Moved, 0, -300);
+        Assert.Equal(Color.white, Background(fechar));
+        Assert.True(app.ObjectosGerais.PaginaLogin.activeSelf);
+
+        s.Run("tap FechaLogin", "tap SetJogo", "tap SetRelatorioDeJogo 8");
+        foreach (string name in new[] { "Nao", "Sim" })
+        {
+            s.Run("tap MudarEstadoComecar");
+            GameObject button = app.FolhaDeJogo.PopUpMudaEstadoDeJogo.transform.Find("PopUp/" + name).gameObject;
+            Touch(button, TouchPhase.Began);
+            Assert.Equal(app.Cores.FundoCizentoClaro, Background(button));
+            Touch(button, TouchPhase.Ended);
+            Assert.Equal(Color.white, Background(button));
+            Assert.False(app.FolhaDeJogo.PopUpMudaEstadoDeJogo.activeSelf);
+        }
+        lock (s.Data.Sync) Assert.Equal(TournamentServer.TournamentData.Live, s.Data.Fixture(9).Estado);
     }
 
     [Fact]
-    public void ButtonAuxComplexPressThenClickRestoresTheImage()
+    public void CancelarTakesThePressedColourAndRestoresItWhenLifted()
     {
-        GameObject button = new GameObject("Botao");
-        Image image = new GameObject("Fundo").AddComponent<Image>();
-        image.color = new Color(0, 0, 1, 1);
-        ButtonsManager buttons = button.AddComponent<ButtonsManager>();
-        ButtonAuxComplex aux = button.AddComponent<ButtonAuxComplex>();
-        aux.TextOrImages = new[] { new ButtonAuxComplex.ListTextOrImages { TheImage = image, PressedColor = new Color(0, 1, 0, 1) } };
-        EngineLoop.RunFrame();
-
-        buttons.OnPress();
-        Assert.Equal(new Color(0, 1, 0, 1), image.color);
-        buttons.OnClick();
-        Assert.Equal(new Color(0, 0, 1, 1), image.color);
+        using AppSession s = new AppSession();
+        AppManager app = s.App;
+        s.Run("tap OpenLogin", "type InputField apito2026", "tap VerificaLogin", "tap FechaLogin",
+              "tap SetJogo", "tap SetRelatorioDeJogo 5", "tap SelecionarJogadorRelatorio 1");
+        GameObject cancelar = app.RelatorioDeJogoJogador.PopUpGeral.transform.Find("Cancelar").gameObject;
+        Touch(cancelar, TouchPhase.Began);
+        Assert.Equal(app.Cores.FundoCizentoClaro, Background(cancelar));
+        Touch(cancelar, TouchPhase.Ended);
+        Assert.Equal(Color.white, Background(cancelar));
+        Assert.False(app.RelatorioDeJogoJogador.PopUpGeral.activeSelf);
     }
 
     [Fact]
-    public void AspectRatioMovesAndWidensForAWideCamera()
+    public void TheAgeGroupBarWidensForTheCamerasAspectAndKeepsItsPlace()
     {
-        new GameObject("Camera").AddComponent<Camera>().aspect = 0.75f;
-        GameObject panel = new GameObject("Painel");
-        RectTransform rect = panel.GetComponent<RectTransform>();
-        rect.anchoredPosition = new Vector2(100, 5);
-        rect.sizeDelta = new Vector2(300, 50);
-        BoxCollider2D collider = panel.AddComponent<BoxCollider2D>();
-        AspectRatio ratio = panel.AddComponent<AspectRatio>();
-        ratio.isleft = true;
-        ratio.resize = true;
-        EngineLoop.RunFrame();
-
-        Assert.Equal(-153f, rect.anchoredPosition.x, 2);
-        Assert.Equal(5f, rect.anchoredPosition.y);
-        Assert.Equal(810f, rect.sizeDelta.x, 2);
-        Assert.Equal(rect.sizeDelta, collider.size);
+        using AppSession s = new AppSession();
+        RectTransform bar = s.App.ObjectosGerais.BarraDoEscalao.GetComponent<RectTransform>();
+        Vector2 place = bar.anchoredPosition;
+        s.Run("tap SetEquipa");
+        Assert.True(bar.gameObject.activeSelf);
+        Assert.Equal(1080 + (9f / 16f - 0.4864865f) / 0.2635135f * 510, bar.sizeDelta.x, 2);
+        Assert.Equal(20f, bar.sizeDelta.y);
+        Assert.Equal(place, bar.anchoredPosition);
     }
 
     [Fact]
