@@ -250,10 +250,12 @@ public class AppScene
         (app.TabelasMenus.Sub10Botao, app.TabelasMenus.Sub10Texto, app.TabelasMenus.Sub10Linha) = AgeTab(tabs, "Sub10", "Sub-10", "SetTabelaSub10", 1);
         (app.TabelasMenus.Sub12Botao, app.TabelasMenus.Sub12Texto, app.TabelasMenus.Sub12Linha) = AgeTab(tabs, "Sub12", "Sub-12", "SetTabelaSub12", 2);
 
-        // Sub-8 has groups A and B; sub-10 and sub-12 have A to D.
+        // Each age group has groups A to D.
         Transform sub8 = AgePanel(page.transform, "Sub8", out app.TabelasMenus.Sub8);
         app.TabelasMenus.GrupoASub8 = GroupPanel(sub8, "Grupo A", "GrupoASub8");
         app.TabelasMenus.GrupoBSub8 = GroupPanel(sub8, "Grupo B", "GrupoBSub8");
+        app.TabelasMenus.GrupoCSub8 = GroupPanel(sub8, "Grupo C", "GrupoCSub8");
+        app.TabelasMenus.GrupoDSub8 = GroupPanel(sub8, "Grupo D", "GrupoDSub8");
         app.TabelasMenus.MelhoresMarcadoresSub8 = ContentPanel(sub8, "MelhoresMarcadoresSub8");
         app.TabelasMenus.ClassificacaoSub8 = ClassificationPanel(sub8, "ClassificacaoSub8");
 
@@ -409,10 +411,10 @@ public class AppScene
         app.FolhaDeJogo.LugarEstadoJogo = estado;
 
         // Both squads: Painel/Scroll/Lista/FichaDeJogoCasa|Fora/Content (the code moves the
-        // three levels above the home list).
-        GameObject painel = Node("Painel", page.transform);
-        GameObject scroll = Node("Scroll", painel.transform);
-        GameObject lista = Node("Lista", scroll.transform);
+        // three levels above the home list): a centred panel, its list 40 in from each side.
+        GameObject painel = Node("Painel", page.transform, 540, -167.2f, 1080, 1272);
+        GameObject scroll = Node("Scroll", painel.transform, 0, 636, 1080, 1371.6f);
+        GameObject lista = Node("Lista", scroll.transform, 0, 655, 1000, 1371.6f);
         app.FolhaDeJogo.LugarJogadoresCasa = Node("FichaDeJogoCasa", lista.transform);
         Node("Content", app.FolhaDeJogo.LugarJogadoresCasa.transform);
         app.FolhaDeJogo.LugarJogadoresFora = Node("FichaDeJogoFora", lista.transform);

@@ -935,7 +935,7 @@ public partial class AppManager : MonoBehaviour {
 					JogadorItem.Ban = false;
 				}
 				else{
-					JogadorItem.Ban = false;
+					JogadorItem.Ban = true;
 				}
 				
 				
@@ -976,8 +976,9 @@ public partial class AppManager : MonoBehaviour {
 				ListaDePubItem.WebSite = TheCommunicationManager.The_Get_Pub_by_competition[i].website;
 				ListaDePubItem.Cor = HexToColor(TheCommunicationManager.The_Get_Pub_by_competition[i].rgb);
 				ListaDePubItem.Text = TheCommunicationManager.The_Get_Pub_by_competition[i].texto;
+				// The image URL is the third '|' part, or the last part of a shorter field.
 				string[] ListaDePubTempTextoLink = (TheCommunicationManager.The_Get_Pub_by_competition [i].logotipo).Split('|');
-				ListaDePubItem.URLLogotipo = ListaDePubTempTextoLink[2].Replace("\"",string.Empty);
+				ListaDePubItem.URLLogotipo = ListaDePubTempTextoLink[Math.Min(2, ListaDePubTempTextoLink.Length - 1)].Replace("\"",string.Empty);
 				
 				ListaPub[i] = ListaDePubItem;
 				
@@ -1023,12 +1024,10 @@ public partial class AppManager : MonoBehaviour {
 				
 				RelatorioDeJogo[i] = RelatorioDeJogoItem;
 				
-				TemRelatorio = true;
-				FezLoadingDeTudo();
-				
 			}
 			
-			
+			TemRelatorio = true;
+			FezLoadingDeTudo();
 		}
 		
 		else if(CallBack == "NothingFound_Select_Relatorio_Jogo_CallBack"){
@@ -1306,7 +1305,7 @@ public partial class AppManager : MonoBehaviour {
 		}
 
 		else if(CallBack == "Get_Password_CallBack"){
-			if(TheCommunicationManager.Get_Password[0].pass == Competicoes.Senha){
+			if(TheCommunicationManager.Get_Password[0].pass == "true"){
 				if(ObjectosGerais.PaginaLogin.activeSelf){
 					ObjectosGerais.PaginaLogin.transform.Find("Texto/Texto").GetComponent<Text>().text = "Senha aceite";
 					ObjectosGerais.PaginaLogin.transform.Find("Texto/Texto").GetComponent<Text>().color = Cores.Adecorrer;

@@ -249,6 +249,8 @@ public partial class AppManager : MonoBehaviour
         public GameObject Sub8;
         public GameObject GrupoASub8;
         public GameObject GrupoBSub8;
+        public GameObject GrupoCSub8;
+        public GameObject GrupoDSub8;
         public GameObject MelhoresMarcadoresSub8;
         public GameObject ClassificacaoSub8;
 

@@ -165,7 +165,7 @@ public partial class AppManager : MonoBehaviour
         HomePageCabecalho.TurismoTexto.GetComponent<Text>().font = TipoDeLetra.Regular;
         HomePageCabecalho.TurismoTexto.GetComponent<Text>().color = Cores.LetrasNaoSelecionadas;
         //Turismo linha
-        HomePageCabecalho.TurismoLinha.GetComponent<RectTransform>().sizeDelta = new Vector2(HomePageCabecalho.RegulamentoTexto.GetComponent<RectTransform>().rect.width, DimensionsYtoUnderLine);
+        HomePageCabecalho.TurismoLinha.GetComponent<RectTransform>().sizeDelta = new Vector2(HomePageCabecalho.TurismoTexto.GetComponent<RectTransform>().rect.width, DimensionsYtoUnderLine);
         HomePageCabecalho.TurismoLinha.SetActive(false);
 
         //BOTOES
@@ -222,7 +222,7 @@ public partial class AppManager : MonoBehaviour
         HomePageCabecalho.TurismoTexto.GetComponent<Text>().font = TipoDeLetra.Regular;
         HomePageCabecalho.TurismoTexto.GetComponent<Text>().color = Cores.LetrasNaoSelecionadas;
         //Turismo linha
-        HomePageCabecalho.TurismoLinha.GetComponent<RectTransform>().sizeDelta = new Vector2(HomePageCabecalho.RegulamentoTexto.GetComponent<RectTransform>().rect.width, DimensionsYtoUnderLine);
+        HomePageCabecalho.TurismoLinha.GetComponent<RectTransform>().sizeDelta = new Vector2(HomePageCabecalho.TurismoTexto.GetComponent<RectTransform>().rect.width, DimensionsYtoUnderLine);
         HomePageCabecalho.TurismoLinha.SetActive(false);
 
         //BOTOES
@@ -279,7 +279,7 @@ public partial class AppManager : MonoBehaviour
         HomePageCabecalho.TurismoTexto.GetComponent<Text>().font = TipoDeLetra.Regular;
         HomePageCabecalho.TurismoTexto.GetComponent<Text>().color = Cores.LetrasNaoSelecionadas;
         //Turismo linha
-        HomePageCabecalho.TurismoLinha.GetComponent<RectTransform>().sizeDelta = new Vector2(HomePageCabecalho.RegulamentoTexto.GetComponent<RectTransform>().rect.width, DimensionsYtoUnderLine);
+        HomePageCabecalho.TurismoLinha.GetComponent<RectTransform>().sizeDelta = new Vector2(HomePageCabecalho.TurismoTexto.GetComponent<RectTransform>().rect.width, DimensionsYtoUnderLine);
         HomePageCabecalho.TurismoLinha.SetActive(false);
 
         //BOTOES
@@ -336,7 +336,7 @@ public partial class AppManager : MonoBehaviour
         HomePageCabecalho.TurismoTexto.GetComponent<Text>().font = TipoDeLetra.Regular;
         HomePageCabecalho.TurismoTexto.GetComponent<Text>().color = Cores.LetrasNaoSelecionadas;
         //Turismo linha
-        HomePageCabecalho.TurismoLinha.GetComponent<RectTransform>().sizeDelta = new Vector2(HomePageCabecalho.RegulamentoTexto.GetComponent<RectTransform>().rect.width, DimensionsYtoUnderLine);
+        HomePageCabecalho.TurismoLinha.GetComponent<RectTransform>().sizeDelta = new Vector2(HomePageCabecalho.TurismoTexto.GetComponent<RectTransform>().rect.width, DimensionsYtoUnderLine);
         HomePageCabecalho.TurismoLinha.SetActive(false);
 
         //BOTOES
@@ -392,7 +392,7 @@ public partial class AppManager : MonoBehaviour
         HomePageCabecalho.TurismoTexto.GetComponent<Text>().font = TipoDeLetra.Regular;
         HomePageCabecalho.TurismoTexto.GetComponent<Text>().color = Cores.LetrasNaoSelecionadas;
         //Turismo linha
-        HomePageCabecalho.TurismoLinha.GetComponent<RectTransform>().sizeDelta = new Vector2(HomePageCabecalho.RegulamentoTexto.GetComponent<RectTransform>().rect.width, DimensionsYtoUnderLine);
+        HomePageCabecalho.TurismoLinha.GetComponent<RectTransform>().sizeDelta = new Vector2(HomePageCabecalho.TurismoTexto.GetComponent<RectTransform>().rect.width, DimensionsYtoUnderLine);
         HomePageCabecalho.TurismoLinha.SetActive(false);
 
         //BOTOES

@@ -41,7 +41,7 @@ public partial class AppManager : MonoBehaviour
         //Mapa
         HomePageCabecalho.MapaTexto.GetComponent<Text>().font = TipoDeLetra.Regular;
         HomePageCabecalho.MapaTexto.GetComponent<Text>().color = Cores.LetrasNaoSelecionadas;
-        HomePageCabecalho.MapaLinha.GetComponent<RectTransform>().sizeDelta = new Vector2(HomePageCabecalho.RegulamentoTexto.GetComponent<RectTransform>().rect.width, DimensionsYtoUnderLine);
+        HomePageCabecalho.MapaLinha.GetComponent<RectTransform>().sizeDelta = new Vector2(HomePageCabecalho.MapaTexto.GetComponent<RectTransform>().rect.width, DimensionsYtoUnderLine);
         HomePageCabecalho.MapaLinha.SetActive(false);
 
         //Turismo
@@ -140,6 +140,7 @@ public partial class AppManager : MonoBehaviour
                 FezLoadingDeTudo();
             }
         }
+        URLImageRequest.Dispose();
     }
     /// <summary>
     /// Expects at least six hex digits with no leading '#'. "FF8000" gives (255, 128, 0) with alpha
@@ -372,7 +373,7 @@ public partial class AppManager : MonoBehaviour
         // Scroll goes back to y 760 unless the list is being rebuilt on return via back.
         if (!Fitacola.VemDeBack)
         {
-            EquipasMenus.Scrool.GetComponent<RectTransform>().anchoredPosition = new Vector2(JogosMenus.Content.GetComponent<RectTransform>().anchoredPosition.x, 760);
+            EquipasMenus.Scrool.GetComponent<RectTransform>().anchoredPosition = new Vector2(EquipasMenus.Scrool.GetComponent<RectTransform>().anchoredPosition.x, 760);
         }
 
         // Reset here so the kept scroll position applies to one rebuild only.
@@ -590,7 +591,7 @@ public partial class AppManager : MonoBehaviour
                     else if (Vencedor.GolosMarcados < Equipa1.GolosMarcados) { Vencedor = Equipa1; }
                 }
             }
-            else if (Equipa2.Nome != "-" && Vencedor.Pontos <= Equipa2.Pontos)
+            if (Equipa2.Nome != "-" && Vencedor.Pontos <= Equipa2.Pontos)
             {
                 if (Vencedor.Pontos < Equipa2.Pontos)
                 {
@@ -605,7 +606,7 @@ public partial class AppManager : MonoBehaviour
                     else if (Vencedor.GolosMarcados < Equipa2.GolosMarcados) { Vencedor = Equipa2; }
                 }
             }
-            else if (Equipa3.Nome != "-" && Vencedor.Pontos <= Equipa3.Pontos)
+            if (Equipa3.Nome != "-" && Vencedor.Pontos <= Equipa3.Pontos)
             {
                 if (Vencedor.Pontos < Equipa3.Pontos)
                 {
@@ -620,7 +621,7 @@ public partial class AppManager : MonoBehaviour
                     else if (Vencedor.GolosMarcados < Equipa3.GolosMarcados) { Vencedor = Equipa3; }
                 }
             }
-            else if (Equipa4.Nome != "-" && Vencedor.Pontos <= Equipa4.Pontos)
+            if (Equipa4.Nome != "-" && Vencedor.Pontos <= Equipa4.Pontos)
             {
                 if (Vencedor.Pontos < Equipa4.Pontos)
                 {

@@ -392,12 +392,12 @@ public partial class AppManager : MonoBehaviour
                 if(_ContadorParaGeradorDeJogos.NumeroDeGrupos == 2)
                 {
 
-                    // With two groups, only the group that has just finished adds to the counter.
-                    // This branch needs B to be started but not yet complete. The 4 covers the
-                    // four quarter-final slots, and one more is added for each placing match that
+                    // With two groups, only the group that has just finished adds to the counter,
+                    // with the same conditions as its writes below. The 4 covers the four
+                    // quarter-final slots, and one more is added for each placing match that
                     // exists from 10 teams up. Example: with 14 teams, 4 + 3 = 7, which matches
                     // the seven Update calls in the A block below.
-                    if(_ContadorParaGeradorDeJogos.NumeroDeJogosPorGrupo == _ContadorParaGeradorDeJogos.JogosFeitosGrupoA && _ContadorParaGeradorDeJogos.JogosFeitosGrupoA != 0 && _ContadorParaGeradorDeJogos.NumeroDeJogosPorGrupo != _ContadorParaGeradorDeJogos.JogosFeitosGrupoB && _ContadorParaGeradorDeJogos.JogosFeitosGrupoB != 0 && Fitacola.VemDeTerminarJogoGrupoA)
+                    if(_ContadorParaGeradorDeJogos.NumeroDeJogosPorGrupo == _ContadorParaGeradorDeJogos.JogosFeitosGrupoA && _ContadorParaGeradorDeJogos.JogosFeitosGrupoA != 0 && Fitacola.VemDeTerminarJogoGrupoA)
                     {
                         Fitacola.FitaColaContador = Fitacola.FitaColaContador + 4;
                         // Each step of 2 teams adds one more placing pair, so there is one extra
@@ -432,7 +432,7 @@ public partial class AppManager : MonoBehaviour
                             Fitacola.FitaColaContador = Fitacola.FitaColaContador + 1;
                         }
                     }
-                    else if(_ContadorParaGeradorDeJogos.NumeroDeJogosPorGrupo != _ContadorParaGeradorDeJogos.JogosFeitosGrupoA && _ContadorParaGeradorDeJogos.JogosFeitosGrupoA != 0 && _ContadorParaGeradorDeJogos.NumeroDeJogosPorGrupo == _ContadorParaGeradorDeJogos.JogosFeitosGrupoB && _ContadorParaGeradorDeJogos.JogosFeitosGrupoB != 0 && Fitacola.VemDeTerminarJogoGrupoB)
+                    else if(_ContadorParaGeradorDeJogos.NumeroDeJogosPorGrupo == _ContadorParaGeradorDeJogos.JogosFeitosGrupoB && _ContadorParaGeradorDeJogos.JogosFeitosGrupoB != 0 && Fitacola.VemDeTerminarJogoGrupoB)
                     {
                         Fitacola.FitaColaContador = Fitacola.FitaColaContador + 4; 
                         if(_ListaDeEquipas.Length >= 10)
@@ -662,8 +662,9 @@ public partial class AppManager : MonoBehaviour
                         {
                             // B's 4th (offset +3) meets A's 3rd in Jogo16a9Jogo1, and B's 3rd
                             // meets A's 4th in Jogo16a9Jogo2. The same crossing as in the
-                            // quarter-finals carries down one level.
-                            Update_Equipa_Fora_em_Horarios(_Calendario[_EliminatoriaIds.Jogo16a9Jogo1].JogoId, _ListaDeTabelas[_ContadorParaGeradorDeJogos.NumeroDeEquipas+3].EquipaId);
+                            // quarter-finals carries down one level. Below 16 teams the groups
+                            // have three, so B's 3rd (offset +2) meets A's 3rd.
+                            Update_Equipa_Fora_em_Horarios(_Calendario[_EliminatoriaIds.Jogo16a9Jogo1].JogoId, _ListaDeTabelas[_ContadorParaGeradorDeJogos.NumeroDeEquipas + (_ListaDeEquipas.Length >= 16 ? 3 : 2)].EquipaId);
                         }
 
                         if(_ListaDeEquipas.Length >= 16)
@@ -702,8 +703,9 @@ public partial class AppManager : MonoBehaviour
                         if(_ListaDeEquipas.Length >= 12)
                         {
                             // D's 4th (offset +3) is away in Jogo16a9Jogo3 against C's 3rd, and
-                            // D's 3rd is away in Jogo16a9Jogo4 against C's 4th.
-                            Update_Equipa_Fora_em_Horarios(_Calendario[_EliminatoriaIds.Jogo16a9Jogo3].JogoId, _ListaDeTabelas[_ContadorParaGeradorDeJogos.NumeroDeEquipas*3+3].EquipaId);
+                            // D's 3rd is away in Jogo16a9Jogo4 against C's 4th. Below 16 teams
+                            // D's 3rd (offset +2) meets C's 3rd.
+                            Update_Equipa_Fora_em_Horarios(_Calendario[_EliminatoriaIds.Jogo16a9Jogo3].JogoId, _ListaDeTabelas[_ContadorParaGeradorDeJogos.NumeroDeEquipas*3 + (_ListaDeEquipas.Length >= 16 ? 3 : 2)].EquipaId);
                         }
 
                         if(_ListaDeEquipas.Length >= 16)

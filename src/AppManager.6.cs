@@ -74,7 +74,7 @@ public partial class AppManager : MonoBehaviour {
                 FillTabelaGrupos(Temp, NumeroDeEquipasGrupoB + "º", Temp_ListaDeTabelas[i].Nome, Temp_ListaDeTabelas[i].Jogos.ToString(), Temp_ListaDeTabelas[i].Vitorias.ToString(), Temp_ListaDeTabelas[i].Empates.ToString(), Temp_ListaDeTabelas[i].Derrotas.ToString(), Temp_ListaDeTabelas[i].GolosMarcados.ToString(), Temp_ListaDeTabelas[i].GolosSofridos.ToString(), Temp_ListaDeTabelas[i].DiferencaGolos.ToString(), Temp_ListaDeTabelas[i].Pontos.ToString());
             } else if (Temp_ListaDeTabelas[i].GroupName == "Grupo C") {
                 if (Competicoes.EscalaoEscolhido == "sub-8") {
-                    Temp = TabelasMenus.GrupoASub8.transform.Find("Content").Find(NumeroDeEquipasGrupoC.ToString()).gameObject;
+                    Temp = TabelasMenus.GrupoCSub8.transform.Find("Content").Find(NumeroDeEquipasGrupoC.ToString()).gameObject;
                 } else if (Competicoes.EscalaoEscolhido == "sub-10") {
                     Temp = TabelasMenus.GrupoCSub10.transform.Find("Content").Find(NumeroDeEquipasGrupoC.ToString()).gameObject;
                 } else {
@@ -86,7 +86,7 @@ public partial class AppManager : MonoBehaviour {
                 FillTabelaGrupos(Temp, NumeroDeEquipasGrupoC + "º", Temp_ListaDeTabelas[i].Nome, Temp_ListaDeTabelas[i].Jogos.ToString(), Temp_ListaDeTabelas[i].Vitorias.ToString(), Temp_ListaDeTabelas[i].Empates.ToString(), Temp_ListaDeTabelas[i].Derrotas.ToString(), Temp_ListaDeTabelas[i].GolosMarcados.ToString(), Temp_ListaDeTabelas[i].GolosSofridos.ToString(), Temp_ListaDeTabelas[i].DiferencaGolos.ToString(), Temp_ListaDeTabelas[i].Pontos.ToString());
             } else if (Temp_ListaDeTabelas[i].GroupName == "Grupo D") {
                 if (Competicoes.EscalaoEscolhido == "sub-8") {
-                    Temp = TabelasMenus.GrupoASub8.transform.Find("Content").Find(NumeroDeEquipasGrupoD.ToString()).gameObject;
+                    Temp = TabelasMenus.GrupoDSub8.transform.Find("Content").Find(NumeroDeEquipasGrupoD.ToString()).gameObject;
                 } else if (Competicoes.EscalaoEscolhido == "sub-10") {
                     Temp = TabelasMenus.GrupoDSub10.transform.Find("Content").Find(NumeroDeEquipasGrupoD.ToString()).gameObject;
                 } else {

@@ -231,14 +231,21 @@ public partial class AppManager : MonoBehaviour
             }
             else
             {
-                // These paths go through "Casa" and "Fora", which the "FinalV1" object is
-                // addressed without above, so the final slot must never reach this branch with a
-                // numeric home score and a non-numeric away score.
+                // A numeric home score with a non-numeric away score counts as unplayed, like
+                // two non-numeric scores below, in the layout this slot has.
+                TryCasa = 0;
+                if(_Eliminatoria.name != "FinalV1")
+                {
                 _Eliminatoria.transform.Find("Casa").Find("Resultado").Find("Text").GetComponent<Text>().text = "-";
             _Eliminatoria.transform.Find("Fora").Find("Resultado").Find("Text").GetComponent<Text>().text = "-";
 
             _Eliminatoria.transform.Find("Casa").Find("Icon").GetComponent<Image>().color = Cores.Branco;
             _Eliminatoria.transform.Find("Fora").Find("Icon").GetComponent<Image>().color = Cores.Branco;
+                }
+                else
+                {
+                    _Eliminatoria.transform.Find("Resultado").Find("Text").GetComponent<Text>().text = "  -  ";
+                }
             }
         }
         else
@@ -257,10 +264,9 @@ public partial class AppManager : MonoBehaviour
             }
         }
 
-        // When either score fails to parse, TryParse leaves it at 0, so an unplayed or partly
-        // filled match always lands in the equal-score branch below. For example, "3" and "-" give
-        // 3 against 0 only when both parse; here the second fails, so TryFora stays 0 while
-        // TryCasa keeps 3, and this comparison still runs on those numbers.
+        // When either score fails to parse, both count as 0 (a failed TryParse leaves 0, and a
+        // parsed home score beside a failed away score is set back to 0 above), so an unplayed or
+        // partly filled match always lands in the equal-score branch below.
         if(TryCasa > TryFora)
         {
             _Eliminatoria.transform.Find("Casa").Find("Icon").GetComponent<Image>().color = Cores.Ganhou;

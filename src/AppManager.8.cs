@@ -238,8 +238,8 @@ public partial class AppManager : MonoBehaviour {
         } else {
             FolhaDeJogo.LugarJogadoresCasa.transform.parent.parent.GetComponent<RectTransform>().anchoredPosition = new Vector2(FolhaDeJogo.LugarJogadoresCasa.transform.parent.parent.GetComponent<RectTransform>().anchoredPosition.x, 576.3f);
             FolhaDeJogo.LugarJogadoresCasa.transform.parent.parent.GetComponent<RectTransform>().sizeDelta = new Vector2(FolhaDeJogo.LugarJogadoresCasa.transform.parent.parent.GetComponent<RectTransform>().sizeDelta.x, 1311.9f);
-            FolhaDeJogo.LugarJogadoresCasa.transform.parent.parent.parent.GetComponent<RectTransform>().anchoredPosition = new Vector2(FolhaDeJogo.LugarJogadoresCasa.transform.parent.GetComponent<RectTransform>().anchoredPosition.x, -107.5f);
-            FolhaDeJogo.LugarJogadoresCasa.transform.parent.parent.parent.GetComponent<RectTransform>().sizeDelta = new Vector2(FolhaDeJogo.LugarJogadoresCasa.transform.parent.GetComponent<RectTransform>().sizeDelta.x, 1152.6f);
+            FolhaDeJogo.LugarJogadoresCasa.transform.parent.parent.parent.GetComponent<RectTransform>().anchoredPosition = new Vector2(FolhaDeJogo.LugarJogadoresCasa.transform.parent.parent.parent.GetComponent<RectTransform>().anchoredPosition.x, -107.5f);
+            FolhaDeJogo.LugarJogadoresCasa.transform.parent.parent.parent.GetComponent<RectTransform>().sizeDelta = new Vector2(FolhaDeJogo.LugarJogadoresCasa.transform.parent.parent.parent.GetComponent<RectTransform>().sizeDelta.x, 1152.6f);
             FolhaDeJogo.LugarEstadoJogo.SetActive(true);
         }
         

@@ -249,6 +249,7 @@ public partial class AppManager : MonoBehaviour
         TemJogadores = false;
         TemPublicidade = false;
         TemRelatorio = false;
+        TemMelhorMarcadores = false;
         CountadorAuxPub = 1;
 
         TemClassificacaoGeral = false;
@@ -317,9 +318,11 @@ public partial class AppManager : MonoBehaviour
     /// </summary>
     public void CheckPass()
     {
-        // The reply goes back by method name as a string, "Get_Password_CallBack". Renaming that
-        // method breaks the callback without any compile error.
-        TheCommunicationManager.IEnumerator_CALL(null, "Get_Password", "Get_Password_CallBack");
+        // The typed password is sent and the server checks it. The reply goes back by method name
+        // as a string, "Get_Password_CallBack". Renaming that method breaks the callback without
+        // any compile error.
+        FormFields = new[] { Competicoes.Senha };
+        TheCommunicationManager.IEnumerator_CALL(FormFields, "Get_Password", "Get_Password_CallBack");
     }
 
     

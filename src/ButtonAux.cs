@@ -28,10 +28,9 @@ public class ButtonAux : MonoBehaviour {
 	void Start () 
 	{
 		
-		// Fixed size of 10, so TextOrImages holds at most 10 entries or the indexing in Start and
-		// the state methods goes out of range.
-		NormalColor = new Color[10];
-		DisabledColor = new Color[10];
+		// One slot per TextOrImages entry, by index.
+		NormalColor = new Color[TextOrImages.Length];
+		DisabledColor = new Color[TextOrImages.Length];
 		
 		int n = 0;
 		

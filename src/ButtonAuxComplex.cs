@@ -29,9 +29,8 @@ public class ButtonAuxComplex : MonoBehaviour
 	
 	void Start()
 	{
-		// Fixed at 10 slots, so more than 10 entries throws IndexOutOfRangeException here and in
-		// the restore methods.
-		NormalColor = new Color[10];
+		// One slot per TextOrImages entry.
+		NormalColor = new Color[TextOrImages.Length];
 		
 		int i = 0;
 		// If an entry sets more than one target, the last non-null one (sprite, then image, then

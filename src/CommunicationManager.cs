@@ -77,7 +77,7 @@ public class CommunicationManager : MonoBehaviour {
 	//Serve para gerar uma Classificação Final
 	public Create_Final_Classification_Form Create_Final_Classification;
 
-	public string Main_url = "http://cup-server.example/api/communication/";
+	public string Main_url = "https://cup-server.example/api/communication/";
 
 
 	public void IEnumerator_CALL( string[] Form_Fields, string method, string CallBack) {
@@ -160,6 +160,10 @@ public class CommunicationManager : MonoBehaviour {
 
 			if (CallBack == "Create_Final_Classification_CallBack") {
 				Temp_List = typeof (Create_Final_Classification_Form).GetFields ();
+			}
+
+			if (CallBack == "Get_Password_CallBack") {
+				Temp_List = typeof (The_Get_Password).GetFields ();
 			}
 
 
@@ -319,6 +323,7 @@ public class CommunicationManager : MonoBehaviour {
 				}
 			}
 
+			WebRequest.Dispose ();
 	}
 
 
@@ -589,7 +594,7 @@ public class CommunicationManager : MonoBehaviour {
 	}
 
 
-	//Apanhar Uma Password 
+	//Apanhar Uma Password: sent with the typed password, answered with "true" when the server accepts it
 	public struct The_Get_Password 
 	{
 		public string pass;

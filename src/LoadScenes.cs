@@ -59,8 +59,10 @@ public class LoadScenes : MonoBehaviour
 
         FormFields = new string[] { TheCommunicationManager.The_Get_Teams_For_Horarios_Default_Form.competition_id };
 
-        // The reply comes back through CallBacks, which rebuilds the team list and then runs
-        // CreateJogos.
+        // The last fixture id is read again first, so the ids of fixtures created since the start
+        // are not reused. The reply comes back through CallBacks, which rebuilds the team list and
+        // then runs CreateJogos.
+        GetLastID();
         TheCommunicationManager.IEnumerator_CALL(FormFields, "Get_Teams_For_Horarios_Default", "Get_Teams_For_Horarios_Default_Callback");
     }
 
@@ -395,8 +397,6 @@ public class LoadScenes : MonoBehaviour
         Number++;
 
         CreateAtribuicaoDePosicoes();
-
-        ListaJogos.Add(Aux);
     }
 
     /// <summary>
@@ -497,10 +497,12 @@ public class LoadScenes : MonoBehaviour
     {
         if (CallBack == "Get_Teams_For_Horarios_Default_Callback")
         {
-            // Team and group lists are replaced on every fetch. Id and Num are the row's position
-            // in the reply.
+            // Team, group, group offset and fixture lists are replaced on every fetch. Id and Num
+            // are the row's position in the reply.
             ListaDeTabelas = new List<TheListaDeTabelas>();
             NomesDosGrupos = new List<string>();
+            UltimoIdDasEquipasDosGrupos = new List<int>();
+            ListaJogos = new List<TheListaJogos>();
 
             for (int iax = 0; iax < TheCommunicationManager.The_Get_Teams_For_Horarios_Default_Fields.Length; iax++)
             {

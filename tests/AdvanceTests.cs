@@ -40,6 +40,12 @@ public class AdvanceTests
         lock (s.Data.Sync) return (s.Data.Fixture(id).Equipa1Id, s.Data.Fixture(id).Equipa2Id);
     }
 
+    /// <summary>How many admin checks (Get_Password) the server has answered.</summary>
+    static int Checks(AppSession s)
+    {
+        lock (s.Requests) return s.Requests.Count(p => p.EndsWith("/Get_Password"));
+    }
+
     static void LogIn(AppSession s) => s.Run("tap OpenLogin", "type InputField apito2026", "tap VerificaLogin");
 
     /// <summary>As the official: opens calendar row, saves each (player, goals), finishes the game.</summary>
@@ -68,7 +74,9 @@ public class AdvanceTests
 
         // Colina 0-3 Farol (fixture 10, Afonso Moura 3) ends group A: Farol 9 pts, Moinho and
         // Colina 4 pts and -1 each (Moinho scored 3, Colina 2), Ribeira 0.
+        int before = Checks(s);
         FinishInApp(s, 9, (1, 3));
+        int checksAfterA = Checks(s) - before;
         Assert.Equal(new[] { (1, 45), (2, 45), (3, 45), (4, 45) }, new[] { Sides(s, 13), Sides(s, 14), Sides(s, 15), Sides(s, 16) });
         s.Run("tap SetEliminatoria");
         Assert.Contains("QuartosFinal2: Moinho FC | 0 | A designar | 0", s.Rows("Arvore"));
@@ -77,8 +85,11 @@ public class AdvanceTests
         // Oliveira 3, Vinhal 1; B's 4th to 1st go away in quarter-finals 1 to 4.
         Played(s.Data, 8, 5, 6, 1, 1);
         Played(s.Data, 11, 6, 8, 2, 1);
+        before = Checks(s);
         FinishInApp(s, 11, (15, 1));
         Assert.Equal(new[] { (1, 7), (2, 8), (3, 6), (4, 5) }, new[] { Sides(s, 13), Sides(s, 14), Sides(s, 15), Sides(s, 16) });
+        // The second group's four writes are counted as the first's were: one check once all are done.
+        Assert.Equal(checksAfterA, Checks(s) - before);
     }
 
     [Fact]
@@ -123,17 +134,15 @@ public class AdvanceTests
             s.Rows("ClassificacaoSub8"));
     }
 
-    [Fact]
-    public void FourGroupsOfFiveSeedTheirSlotsAndTheListsReload()
+    /// <summary>
+    /// Sub-10 with its teams changed by teams, and its fixtures laid out from id 200 as the
+    /// schedule generator does: group games, then the knockout and placing games, all "A designar".
+    /// </summary>
+    static TournamentData SubTenLaidOut(Action<TournamentData, string[]> teams)
     {
-        // Sub-10 with a 5th team in each group (20 teams) and its fixtures laid out as the schedule
-        // generator does: group games, then the knockout and placing games, all "A designar".
         TournamentData d = TournamentData.Load(Path.Combine(AppContext.BaseDirectory, "data.json"));
         string[] groups = { "Grupo A", "Grupo B", "Grupo C", "Grupo D" };
-        for (int g = 0; g < 4; g++)
-        {
-            d.Teams.Add(new Team { Id = 41 + g, CompetitionId = 2, Nome = "Serra " + g + " FC Sub-10", Logotipo = "escudo.png", Grupo = groups[g] });
-        }
+        teams(d, groups);
         d.Fixtures.RemoveAll(f => f.CompetitionId == 2);
         d.PlayerRecords.RemoveAll(r => d.Fixture(r.HorarioId) == null);
         int id = 200;
@@ -148,31 +157,65 @@ public class AdvanceTests
         for (int k = 1; k <= 4; k++) knockouts.Add("16º a 9º - Jogo " + k);
         knockouts.AddRange(new[] { "16º a 13º - Jogo 1", "16º a 13º - Jogo 2", "12º a 9º - Jogo 1", "12º a 9º - Jogo 2",
             "8º a 5º - Jogo 1", "8º a 5º - Jogo 2", "Semi_Final_1", "Semi_Final_2" });
-        for (int place = 20; place >= 4; place -= 2) knockouts.Add(place + "º vs " + (place - 1) + "º");
+        for (int place = d.Teams.Count(t => t.CompetitionId == 2); place >= 4; place -= 2) knockouts.Add(place + "º vs " + (place - 1) + "º");
         knockouts.AddRange(new[] { "Final", "Jogo de seleções" });
         foreach (string liga in knockouts) Add(liga, 45, 45);
-        // Group A played but its first game (Farol v Moinho, 9 v 10): the lower team id won 1-0.
-        foreach (Fixture f in d.Fixtures.Where(f => f.Liga == "Grupo A" && f.CompetitionId == 2 && f.Id != 200))
-        {
-            (f.Equipa1Golos, f.Estado) = (1, TournamentData.Finished);
-        }
+        return d;
+    }
+
+    /// <summary>These fixtures played: the home side (the lower team id) won 1-0.</summary>
+    static void WonByLowerId(TournamentData d, IEnumerable<int> ids)
+    {
+        foreach (Fixture f in d.Fixtures.Where(f => ids.Contains(f.Id))) (f.Equipa1Golos, f.Estado) = (1, TournamentData.Finished);
+    }
+
+    static AppSession Session(TournamentData d)
+    {
         string path = Path.GetTempFileName();
         File.WriteAllText(path, JsonSerializer.Serialize(d, TournamentData.FileFormat));
-        try
+        try { return new AppSession(dataPath: path); }
+        finally { File.Delete(path); }
+    }
+
+    [Fact]
+    public void FourGroupsOfFiveSeedTheirSlotsAndTheListsReload()
+    {
+        // Sub-10 with a 5th team in each group (20 teams).
+        TournamentData d = SubTenLaidOut((data, groups) =>
         {
-            using AppSession s = new AppSession(dataPath: path);
-            LogIn(s);
-            s.Run("tap SetJogo", "tap SetJogosSub10");
-            FinishInApp(s, 0, (25, 2));   // Farol 2-0 Moinho ends group A: Farol, Moinho, Colina, Ribeira, Serra 0
-            // Quarter-finals 1-2 (ids 240-241) and 16º a 9º games 1-2 (ids 244-245) get A's 1st to 4th at home.
-            Assert.Equal(new[] { (9, 45), (10, 45), (11, 45), (12, 45) }, new[] { Sides(s, 240), Sides(s, 241), Sides(s, 244), Sides(s, 245) });
-            Assert.Equal((45, 45), Sides(s, 242));
-            s.Run("tap SetEliminatoria");
-            Assert.Contains("QuartosFinal1: Farol FC | 0 | A designar | 0", s.Rows("Arvore"));
-        }
-        finally
-        {
-            File.Delete(path);
-        }
+            for (int g = 0; g < 4; g++)
+            {
+                data.Teams.Add(new Team { Id = 41 + g, CompetitionId = 2, Nome = "Serra " + g + " FC Sub-10", Logotipo = "escudo.png", Grupo = groups[g] });
+            }
+        });
+        // Group A played but its first game (Farol v Moinho, 9 v 10).
+        WonByLowerId(d, Enumerable.Range(201, 9));
+        using AppSession s = Session(d);
+        LogIn(s);
+        s.Run("tap SetJogo", "tap SetJogosSub10");
+        FinishInApp(s, 0, (25, 2));   // Farol 2-0 Moinho ends group A: Farol, Moinho, Colina, Ribeira, Serra 0
+        // Quarter-finals 1-2 (ids 240-241) and 16º a 9º games 1-2 (ids 244-245) get A's 1st to 4th at home.
+        Assert.Equal(new[] { (9, 45), (10, 45), (11, 45), (12, 45) }, new[] { Sides(s, 240), Sides(s, 241), Sides(s, 244), Sides(s, 245) });
+        Assert.Equal((45, 45), Sides(s, 242));
+        s.Run("tap SetEliminatoria");
+        Assert.Contains("QuartosFinal1: Farol FC | 0 | A designar | 0", s.Rows("Arvore"));
+    }
+
+    [Fact]
+    public void FourGroupsOfThreeSeedTheirThirdsIntoThePlacingGames()
+    {
+        // Sub-10 without each group's 4th team (12 teams): A 9-11, B 13-15, C 17-19, D 21-23; group
+        // games 200-211 (B's last 205, D's last 211, both 1-0 and live), 16º a 9º games 216-219.
+        TournamentData d = SubTenLaidOut((data, groups) => data.Teams.RemoveAll(t => t.CompetitionId == 2 && t.Id % 4 == 0));
+        WonByLowerId(d, Enumerable.Range(200, 12).Except(new[] { 205, 211 }));
+        foreach (Fixture f in d.Fixtures.Where(f => f.Id == 205 || f.Id == 211)) (f.Equipa1Golos, f.Estado) = (1, TournamentData.Live);
+        using AppSession s = Session(d);
+        LogIn(s);
+        s.Run("tap SetJogo", "tap SetJogosSub10");
+
+        FinishInApp(s, 5);   // B: Pomar, Castanheiro, Vinhal; Vinhal (3rd) meets A's 3rd
+        Assert.Equal(new[] { (45, 14), (45, 13), (45, 15) }, new[] { Sides(s, 212), Sides(s, 213), Sides(s, 216) });
+        FinishInApp(s, 11);  // D: Cerejal, Lameiro, Fontainha; Fontainha (3rd) meets C's 3rd
+        Assert.Equal(new[] { (45, 22), (45, 21), (45, 23) }, new[] { Sides(s, 214), Sides(s, 215), Sides(s, 218) });
     }
 }

@@ -14,6 +14,8 @@ public sealed class AppSession : IDisposable
     public readonly string Url;
     public WebApplication Server;
     public TournamentData Data;
+    /// <summary>The paths of the requests the server has received, in order.</summary>
+    public readonly List<string> Requests = new List<string>();
     public AppScene Scene;
     public GeneratorScene Generator;
     readonly Shell shell;
@@ -46,6 +48,7 @@ public sealed class AppSession : IDisposable
         List<string> args = new List<string> { "--urls", Url };
         if (dataPath != null) args.AddRange(new[] { "--data", dataPath });
         Server = ServerApp.Create(args.ToArray());
+        Server.Use(async (context, next) => { lock (Requests) Requests.Add(context.Request.Path); await next(); });
         Server.StartAsync().GetAwaiter().GetResult();
         Data = Server.Services.GetRequiredService<TournamentData>();
     }

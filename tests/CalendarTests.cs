@@ -95,8 +95,10 @@ public class CalendarTests
     [Fact]
     public void AnAdFollowsEveryFourthGameAndItsClickReachesTheServer()
     {
-        using AppSession s = new AppSession();
-        s.Run("tap SetJogo");
+        using AppSession s = new AppSession(load: false);
+        // The second ad's logo field is the image address alone, without the '|' parts.
+        lock (s.Data.Sync) s.Data.Ads[1].Logotipo = "{self}/placeholder.png";
+        s.Run("wait", "tap SetJogo");
         List<Ad> ads;
         lock (s.Data.Sync) ads = s.Data.Ads.Where(a => a.CompetitionId == 4).OrderBy(a => a.Id).ToList();
 

@@ -1,5 +1,5 @@
 // Issue 12: the schedule generator (LoadScenes) creates a competition's fixtures on the server.
-// Each test starts the server stand-in on data.json with one competition's fixtures and match
+// Each test starts the server stand-in on data.json with the competitions' fixtures and match
 // records taken out (its teams and groups kept), and drives the generator scene as the organiser
 // does: type the competition id, press the button, wait.
 using System.Text.Json.Nodes;
@@ -27,12 +27,23 @@ public class GeneratorTests
         using AppSession s = Generator(3);
         s.Run("type TextField 3", "tap GetID", "wait");
 
-        string[] bracket = { "Quartos_Final_1", "Quartos_Final_2", "Quartos_Final_3", "Quartos_Final_4",
-            "16º a 9º - Jogo 1", "16º a 9º - Jogo 2", "16º a 9º - Jogo 3", "16º a 9º - Jogo 4",
-            "16º a 13º - Jogo 1", "16º a 13º - Jogo 2", "12º a 9º - Jogo 1", "12º a 9º - Jogo 2",
-            "8º a 5º - Jogo 1", "8º a 5º - Jogo 2", "Semi_Final_1", "Semi_Final_2",
-            "16º vs 15º", "14º vs 13º", "12º vs 11º", "10º vs 9º" };
-        CheckSchedule(s, 3, lastId: 74, groups: 4, bracket.Concat(Top).ToArray());
+        CheckSchedule(s, 3, lastId: 74, groups: 4, FourGroupBracket);
+    }
+
+    static readonly string[] FourGroupBracket = new[] { "Quartos_Final_1", "Quartos_Final_2", "Quartos_Final_3", "Quartos_Final_4",
+        "16º a 9º - Jogo 1", "16º a 9º - Jogo 2", "16º a 9º - Jogo 3", "16º a 9º - Jogo 4",
+        "16º a 13º - Jogo 1", "16º a 13º - Jogo 2", "12º a 9º - Jogo 1", "12º a 9º - Jogo 2",
+        "8º a 5º - Jogo 1", "8º a 5º - Jogo 2", "Semi_Final_1", "Semi_Final_2",
+        "16º vs 15º", "14º vs 13º", "12º vs 11º", "10º vs 9º" }.Concat(Top).ToArray();
+
+    [Fact]
+    public void ASecondCompetitionInTheSameSessionGetsOnlyItsOwnFixturesAfterTheNewLastId()
+    {
+        using AppSession s = Generator(1, 2);
+        string printed = s.Run("type TextField 1", "tap GetID", "wait", "type TextField 2", "tap GetID", "wait");
+
+        Assert.Empty(Lines(printed, "Create_Horario_DEFAULT_Callback error"));
+        CheckSchedule(s, 2, lastId: 148, groups: 4, FourGroupBracket);
     }
 
     [Theory]
@@ -48,21 +59,17 @@ public class GeneratorTests
     }
 
     [Fact]
-    public void FixtureIdTakenSinceTheStartIsLoggedAsAFailedUpload()
+    public void FixturesTheServerRefusesAreLoggedAsFailedUploads()
     {
         using AppSession s = Generator(1);
-        // Another organiser creates fixture 124 after this scene read 123 as the last id.
-        lock (s.Data.Sync) s.Data.Fixtures.Add(new Fixture { Id = 124, CompetitionId = 2, Liga = "Grupo A", Equipa1Id = 9, Equipa2Id = 10 });
+        // Without team 45 ("A designar") the server refuses the 13 bracket fixtures.
+        lock (s.Data.Sync) s.Data.Teams.RemoveAll(t => t.Id == TournamentData.PlaceholderTeamId);
 
         string printed = s.Run("type TextField 1", "tap GetID", "wait");
 
-        Assert.Single(Lines(printed, "Create_Horario_DEFAULT_Callback error"));
-        Assert.Equal(24, Lines(printed, "Registo nº ").Count);
-        lock (s.Data.Sync)
-        {
-            Assert.Equal(24, s.Data.FixturesOf(1).Count());
-            Assert.Equal(2, s.Data.Fixture(124).CompetitionId);
-        }
+        Assert.Equal(13, Lines(printed, "Create_Horario_DEFAULT_Callback error").Count);
+        Assert.Equal(12, Lines(printed, "Registo nº ").Count);
+        lock (s.Data.Sync) Assert.Equal(12, s.Data.FixturesOf(1).Count());
     }
 
     /// <summary>
@@ -110,14 +117,14 @@ public class GeneratorTests
         printed.Split('\n').Where(l => l.StartsWith(start)).ToList();
 
     /// <summary>
-    /// The generator scene against a server holding data.json without the competition's fixtures
+    /// The generator scene against a server holding data.json without the competitions' fixtures
     /// and their match records (from a temp file, removed once the server has read it).
     /// </summary>
-    static AppSession Generator(int competition)
+    static AppSession Generator(params int[] competitions)
     {
         JsonNode data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data.json")));
         JsonArray fixtures = data["fixtures"].AsArray();
-        HashSet<int> gone = fixtures.Where(f => (int)f["competition_id"] == competition).Select(f => (int)f["id"]).ToHashSet();
+        HashSet<int> gone = fixtures.Where(f => competitions.Contains((int)f["competition_id"])).Select(f => (int)f["id"]).ToHashSet();
         foreach (JsonNode f in fixtures.Where(f => gone.Contains((int)f["id"])).ToList()) fixtures.Remove(f);
         JsonArray records = data["player_records"].AsArray();
         foreach (JsonNode r in records.Where(r => gone.Contains((int)r["horario_id"])).ToList()) records.Remove(r);

@@ -41,6 +41,13 @@ public class ReportTests
         return cards.gameObject.activeSelf ? cards.GetChild(0).name + cards.GetChild(1).name : "--";
     }
 
+    /// <summary>The squads' outer panel: x, y, width and height.</summary>
+    static (float, float, float, float) Panel(AppSession s)
+    {
+        RectTransform panel = s.App.FolhaDeJogo.LugarJogadoresCasa.transform.parent.parent.parent.GetComponent<RectTransform>();
+        return (panel.anchoredPosition.x, panel.anchoredPosition.y, panel.sizeDelta.x, panel.sizeDelta.y);
+    }
+
     [Fact]
     public void OpeningAReportShowsBothTeamsTheScoreAndBothSquadsWithGoalsAndCards()
     {
@@ -76,6 +83,7 @@ public class ReportTests
         using AppSession s = new AppSession();
         Assert.Contains("Insira a senha correta", s.Run("tap OpenLogin", "type InputField errada", "tap VerificaLogin", "show"));
         Assert.False(s.App.Competicoes.Admin);
+        Assert.DoesNotContain(s.App.TheCommunicationManager.Get_Password, p => p.pass == "apito2026");
         string screen = s.Run("tap FechaLogin", "show");
         Assert.Contains("title: Município", screen);
         Assert.Contains("page: HomePage", screen);
@@ -83,10 +91,12 @@ public class ReportTests
         Assert.Contains("FichaDeJogoCasa/Content/1 is disabled", tries);
         Assert.Contains("no visible button MudarEstadoComecar", tries);
         Assert.DoesNotContain("overlay: PopUpGeral", tries);
+        Assert.Equal((540f, -167.2f, 1080f, 1272f), Panel(s));
 
         Assert.Contains("Senha aceite", s.Run("tap SetHomepage", "tap OpenLogin", "type InputField apito2026", "tap VerificaLogin", "show"));
         Assert.True(s.App.Competicoes.Admin);
         s.Run("tap FechaLogin", "tap SetJogo", "tap SetRelatorioDeJogo 5");
+        Assert.Equal((540f, -107.5f, 1080f, 1152.6f), Panel(s));   // up and shorter for the state bar, in place
         Assert.Contains("overlay: PopUpGeral | 2 | Afonso Moura | 2", s.Run("tap SelecionarJogadorRelatorio 1", "show"));
         Assert.Contains("overlay: PopUpMudaEstadoDeJogo", s.Run("tap CancelarRelatorioDeJogador", "tap MudarEstadoComecar", "show"));
     }

@@ -52,21 +52,31 @@ public class TablesTests
         Assert.Equal(s.App.Cores.Ouro, first.Find("Fundo").GetComponent<Image>().color);
     }
 
-    [Fact]
-    public void FourGroupTablesFillTheirOwnPanelsInTheServersOrder()
+    [Theory]
+    [InlineData(3, "Sub12")]
+    [InlineData(1, "Sub8")]
+    public void FourGroupTablesFillTheirOwnPanelsInTheServersOrder(int competition, string age)
     {
-        using AppSession s = new AppSession();
-        s.Run("tap SetGrupo", "tap SetTabelaSub12");
+        using AppSession s = new AppSession(load: false);
+        // Sub-8 in four groups: Colina and Ribeira move from A to C, Vinhal and Oliveira from B to D.
+        lock (s.Data.Sync)
+        {
+            foreach (Team team in s.Data.Teams.Where(t => t.CompetitionId == 1 && t.Id % 4 is 0 or 3))
+            {
+                team.Grupo = team.Grupo == "Grupo A" ? "Grupo C" : "Grupo D";
+            }
+        }
+        s.Run("wait", "tap SetGrupo", age == "Sub8" ? "wait" : "tap SetTabela" + age);
         List<Standing> standings;
-        lock (s.Data.Sync) standings = s.Data.Standings(3);
+        lock (s.Data.Sync) standings = s.Data.Standings(competition);
         foreach (string group in new[] { "A", "B", "C", "D" })
         {
-            List<string> shown = s.Rows("Grupo" + group + "Sub12");
+            List<string> shown = s.Rows("Grupo" + group + age);
             List<Standing> rows = standings.FindAll(x => x.Grupo == "Grupo " + group);
             Assert.Equal(rows.Count, shown.Count);
             for (int i = 0; i < rows.Count; i++)
             {
-                string name = s.App.ListaDeEquipasSub12.First(t => t.Id == rows[i].EquipaId).Nome;
+                string name = s.App.ListaDeEquipasSub8.Concat(s.App.ListaDeEquipasSub12).First(t => t.Id == rows[i].EquipaId).Nome;
                 Assert.EndsWith(": " + (i + 1) + "º | " + name + " | " + rows[i].Jogos + " | " + rows[i].Vitorias + " | " +
                     rows[i].Empates + " | " + rows[i].Derrotas + " | " + rows[i].GolosMarcados + " | " + rows[i].GolosSofridos +
                     " | " + rows[i].DiferencaGolos + " | " + rows[i].Pontos, shown[i]);

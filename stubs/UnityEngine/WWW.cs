@@ -16,7 +16,7 @@ namespace UnityEngine
         public void AddField(string fieldName, string value) { fields.Add(new KeyValuePair<string, string>(fieldName, value)); }
     }
 
-    public sealed class WWW
+    public sealed class WWW : IDisposable
     {
         private static readonly HttpClient client = new HttpClient(new HttpClientHandler { UseProxy = false })
         {
@@ -86,6 +86,9 @@ namespace UnityEngine
                 return new Texture2D(BigEndian(b, 16), BigEndian(b, 20));
             }
         }
+
+        /// <summary>Releases the downloaded bytes: afterwards text is empty, as Unity's is once disposed.</summary>
+        public void Dispose() { data = new byte[0]; }
 
         private static int BigEndian(byte[] b, int at) { return (b[at] << 24) | (b[at + 1] << 16) | (b[at + 2] << 8) | b[at + 3]; }
 

@@ -3,7 +3,8 @@
 // cannot be had; this one answers the twenty methods of ../../../shared/server-api.md from the
 // in-memory TournamentData loaded from data.json:
 //   - POST application/x-www-form-urlencoded, case-sensitive field names, except the GET
-//     methods Get_Password and Get_Count_Horario_ids;
+//     method Get_Count_Horario_ids;
+//   - Get_Password checks the posted password here and answers "true" or "false", never the password;
 //   - replies {"result":[...]} with every field a JSON string; writes reply {"result":[]};
 //   - failures are HTTP 400 (bad or missing field), 404 (unknown id), 409 (duplicate id).
 // Options: --urls (as any ASP.NET Core app), --data <path> (default: data.json beside the assembly).
@@ -61,7 +62,7 @@ public static class ServerApp
     static void MapMethods(WebApplication app)
     {
         // ---- reads ----
-        Get(app, "Get_Password", d => new[] { Row(("pass", d.Password)) });
+        Post(app, "Get_Password", (f, d, req) => new[] { Row(("pass", f.Str("pass") == d.Password ? "true" : "false")) });
 
         Get(app, "Get_Count_Horario_ids", d =>
             new[] { Row(("id", S(d.Fixtures.Count == 0 ? 0 : d.Fixtures.Max(f => f.Id)))) });
