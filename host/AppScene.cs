@@ -251,29 +251,10 @@ public class AppScene
         (app.TabelasMenus.Sub12Botao, app.TabelasMenus.Sub12Texto, app.TabelasMenus.Sub12Linha) = AgeTab(tabs, "Sub12", "Sub-12", "SetTabelaSub12", 2);
 
         // Each age group has groups A to D.
-        Transform sub8 = AgePanel(page.transform, "Sub8", out app.TabelasMenus.Sub8);
-        app.TabelasMenus.GrupoASub8 = GroupPanel(sub8, "Grupo A", "GrupoASub8");
-        app.TabelasMenus.GrupoBSub8 = GroupPanel(sub8, "Grupo B", "GrupoBSub8");
-        app.TabelasMenus.GrupoCSub8 = GroupPanel(sub8, "Grupo C", "GrupoCSub8");
-        app.TabelasMenus.GrupoDSub8 = GroupPanel(sub8, "Grupo D", "GrupoDSub8");
-        app.TabelasMenus.MelhoresMarcadoresSub8 = ContentPanel(sub8, "MelhoresMarcadoresSub8");
-        app.TabelasMenus.ClassificacaoSub8 = ClassificationPanel(sub8, "ClassificacaoSub8");
-
-        Transform sub10 = AgePanel(page.transform, "Sub10", out app.TabelasMenus.Sub10);
-        app.TabelasMenus.GrupoASub10 = GroupPanel(sub10, "Grupo A", "GrupoASub10");
-        app.TabelasMenus.GrupoBSub10 = GroupPanel(sub10, "Grupo B", "GrupoBSub10");
-        app.TabelasMenus.GrupoCSub10 = GroupPanel(sub10, "Grupo C", "GrupoCSub10");
-        app.TabelasMenus.GrupoDSub10 = GroupPanel(sub10, "Grupo D", "GrupoDSub10");
-        app.TabelasMenus.MelhoresMarcadoresSub10 = ContentPanel(sub10, "MelhoresMarcadoresSub10");
-        app.TabelasMenus.ClassificacaoSub10 = ClassificationPanel(sub10, "ClassificacaoSub10");
-
-        Transform sub12 = AgePanel(page.transform, "Sub12", out app.TabelasMenus.Sub12);
-        app.TabelasMenus.GrupoASub12 = GroupPanel(sub12, "Grupo A", "GrupoASub12");
-        app.TabelasMenus.GrupoBSub12 = GroupPanel(sub12, "Grupo B", "GrupoBSub12");
-        app.TabelasMenus.GrupoCSub12 = GroupPanel(sub12, "Grupo C", "GrupoCSub12");
-        app.TabelasMenus.GrupoDSub12 = GroupPanel(sub12, "Grupo D", "GrupoDSub12");
-        app.TabelasMenus.MelhoresMarcadoresSub12 = ContentPanel(sub12, "MelhoresMarcadoresSub12");
-        app.TabelasMenus.ClassificacaoSub12 = ClassificationPanel(sub12, "ClassificacaoSub12");
+        ref AppManager.TabelaMenu t = ref app.TabelasMenus;
+        (t.Sub8, t.GrupoASub8, t.GrupoBSub8, t.GrupoCSub8, t.GrupoDSub8, t.MelhoresMarcadoresSub8, t.ClassificacaoSub8) = AgeTables(page.transform, "Sub8");
+        (t.Sub10, t.GrupoASub10, t.GrupoBSub10, t.GrupoCSub10, t.GrupoDSub10, t.MelhoresMarcadoresSub10, t.ClassificacaoSub10) = AgeTables(page.transform, "Sub10");
+        (t.Sub12, t.GrupoASub12, t.GrupoBSub12, t.GrupoCSub12, t.GrupoDSub12, t.MelhoresMarcadoresSub12, t.ClassificacaoSub12) = AgeTables(page.transform, "Sub12");
 
         app.TabelasMenus.Sub10.SetActive(false);
         app.TabelasMenus.Sub12.SetActive(false);
@@ -281,6 +262,15 @@ public class AppScene
     }
 
     /// <summary>An age group's panel, page/SubN/Mask/ContentsubN; returns the inner content.</summary>
+    /// <summary>An age group's panel with its groups A to D, top scorers and final classification.</summary>
+    (GameObject, GameObject, GameObject, GameObject, GameObject, GameObject, GameObject) AgeTables(Transform page, string sub)
+    {
+        Transform content = AgePanel(page, sub, out GameObject panel);
+        return (panel, GroupPanel(content, "Grupo A", "GrupoA" + sub), GroupPanel(content, "Grupo B", "GrupoB" + sub),
+            GroupPanel(content, "Grupo C", "GrupoC" + sub), GroupPanel(content, "Grupo D", "GrupoD" + sub),
+            ContentPanel(content, "MelhoresMarcadores" + sub), ClassificationPanel(content, "Classificacao" + sub));
+    }
+
     Transform AgePanel(Transform page, string sub, out GameObject panel)
     {
         panel = Node(sub, page);
